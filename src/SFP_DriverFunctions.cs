@@ -379,6 +379,16 @@ namespace FaultInsertionSwitchSFP
         }
 
         /// <summary>
+        /// Shows the widget's lines when state is true and hides them for the blank layout.
+        /// </summary>
+        private void drawWidgetLines(IndicatorWidget iw, bool state)
+        {
+            foreach (Element element in iw.Instrument.Elements)
+                if (element is Line)
+                    element.Visible = state;
+        }
+
+        /// <summary>
         /// Appends channel and fault settings read from the card, or all-zero data in simulation.
         /// Callers must clear Channels and FaultBuses first.
         /// </summary>

@@ -878,7 +878,7 @@ namespace FaultInsertionSwitchSFP
         /// </summary>
         private void indicatorWidget_MouseHover(object sender, EventArgs e)
         {
-            if (Cursor.Current == Cursors.Hand && !_tooltipDisplayed)
+            if (Cursor == Cursors.Hand && !_tooltipDisplayed)
             {
                 _tooltipMessage = Properties.Resources.SwitchTooltip;
                 aToolTipTimer.Interval = 100;

@@ -76,10 +76,10 @@ namespace FaultInsertionSwitchSFP
                         if (_faultConnectionsPerBus == 1)
                             break;
                         slider = (Slider)iw.Instrument.GetByName("SliderF1");
-                        // Fault bits follow all channel bits, and bus 2 is offset by one bus
-                        // width. Example, 16 channels, dual bus, 4 per bus: bus 1 F1 = 16*3+1 = 49
+                        // Fault bits follow all channel bits, and bus 2 F1 to F4 follow bus 1 F1 to
+                        // F4. Example, 16 channels, dual bus, 4 per bus: bus 1 F1 = 16*3+1 = 49
                         // and bus 2 F1 = 53.
-                        switchNo = _channelsCount * inPerSwitch + 1 + (bus == 2 ? _faultConnectionsPerBus : 0);
+                        switchNo = _channelsCount * inPerSwitch + 1 + (bus == 2 ? Math.Min(_faultConnectionsPerBus, 4) : 0);
                         FaultSettings fs = (FaultSettings)_currentSettings.FaultBuses[bus - 1];
                         fs.Fault1Switch = (slider.Value == 0 ? true : false);
                         break;
@@ -89,7 +89,7 @@ namespace FaultInsertionSwitchSFP
                         if (_faultConnectionsPerBus <= 1)
                             break;
                         slider = (Slider)iw.Instrument.GetByName("SliderF2");
-                        switchNo = _channelsCount * inPerSwitch + 2 + (bus == 2 ? _faultConnectionsPerBus : 0);
+                        switchNo = _channelsCount * inPerSwitch + 2 + (bus == 2 ? Math.Min(_faultConnectionsPerBus, 4) : 0);
                         FaultSettings fs2 = (FaultSettings)_currentSettings.FaultBuses[bus - 1];
                         fs2.Fault2Switch = (slider.Value == 0 ? true : false);
                         break;
@@ -97,7 +97,7 @@ namespace FaultInsertionSwitchSFP
                         if (_faultConnectionsPerBus <= 2)
                             break;
                         slider = (Slider)iw.Instrument.GetByName("SliderF3");
-                        switchNo = _channelsCount * inPerSwitch + 3 + (bus == 2 ? _faultConnectionsPerBus : 0);
+                        switchNo = _channelsCount * inPerSwitch + 3 + (bus == 2 ? Math.Min(_faultConnectionsPerBus, 4) : 0);
                         FaultSettings fs3 = (FaultSettings)_currentSettings.FaultBuses[bus - 1];
                         fs3.Fault3Switch = (slider.Value == 0 ? true : false);
                         break;
@@ -105,7 +105,7 @@ namespace FaultInsertionSwitchSFP
                         if (_faultConnectionsPerBus <= 3)
                             break;
                         slider = (Slider)iw.Instrument.GetByName("SliderF4");
-                        switchNo = _channelsCount * inPerSwitch + 4 + (bus == 2 ? _faultConnectionsPerBus : 0);
+                        switchNo = _channelsCount * inPerSwitch + 4 + (bus == 2 ? Math.Min(_faultConnectionsPerBus, 4) : 0);
                         FaultSettings fs4 = (FaultSettings)_currentSettings.FaultBuses[bus - 1];
                         fs4.Fault4Switch = (slider.Value == 0 ? true : false);
                         break;
@@ -113,7 +113,8 @@ namespace FaultInsertionSwitchSFP
                         if (_faultConnectionsPerBus <= 4)
                             break;
                         slider = (Slider)iw.Instrument.GetByName("SliderF5");
-                        switchNo = _channelsCount * inPerSwitch + 5 + (bus == 2 ? _faultConnectionsPerBus : 0);
+                        // F5 bits come after F1 to F4 of every bus, bus 1 first.
+                        switchNo = _channelsCount * inPerSwitch + (_dualBus ? 8 : 4) + bus;
                         FaultSettings fs5 = (FaultSettings)_currentSettings.FaultBuses[bus - 1];
                         fs5.Fault5Switch = (slider.Value == 0 ? true : false);
                         break;
@@ -133,9 +134,9 @@ namespace FaultInsertionSwitchSFP
                         {
                             Cursor = Cursors.WaitCursor;
 
-                            // On card types containing "0-190" the bit is driven with the inverse
-                            // of the slider; on other types slider 1 closes the bit.
-                            if (_currentSettings.CardType.Contains("0-190"))
+                            // On card types containing "0-190" the main bit is driven with the
+                            // inverse of the slider; every other bit is closed by slider 1.
+                            if (_currentSettings.CardType.Contains("0-190") && name == "FrameMain")
                                 _subunit.OperateBit(switchNo, slider.Value == 0 ? true : false);
                             else
                                 _subunit.OperateBit(switchNo, slider.Value == 0 ? false : true);

@@ -648,8 +648,9 @@ namespace FaultInsertionSwitchSFP
         }
 
         /// <summary>
-        /// Builds the word image for WriteSubunit from _state: three bits per channel, then each
-        /// bus's F1 to F5 up to the per-bus count.
+        /// Builds the word image for WriteSubunit from _state in the layout loadSettingsFromCard
+        /// reads: three bits per channel (two on single-bus cards), each bus's F1 to F4 up to the
+        /// per-bus count, then each bus's F5.
         /// </summary>
         private int[] makeDataForWriteSub()
         {
@@ -662,14 +663,13 @@ namespace FaultInsertionSwitchSFP
 
             int wordNo = 0;
             int bit = 0;
-            // Every channel uses three bits here, including Fault2Switch.
             for (int i = 0; i < _state.Channels.Count; i++)
             {
                 ChannelSettings sw = (ChannelSettings)_state.Channels[i];
                 if (_currentSettings.CardType.Contains("0-190"))
-                    wData[wordNo] &= sw.MainSwitch ? 0 : 1;
+                    wData[wordNo] |= (sw.MainSwitch ? 0 : 1) << bit;
                 else
-                    wData[wordNo] &= sw.MainSwitch ? 1 : 0;
+                    wData[wordNo] |= (sw.MainSwitch ? 1 : 0) << bit;
                 bit++;
                 if (bit == 32)
                 {
@@ -677,7 +677,7 @@ namespace FaultInsertionSwitchSFP
                     wordNo++;
                 }
 
-                wData[wordNo] &= sw.Fault1Switch ? 1 : 0;
+                wData[wordNo] |= (sw.Fault1Switch ? 1 : 0) << bit;
                 bit++;
                 if (bit == 32)
                 {
@@ -685,12 +685,15 @@ namespace FaultInsertionSwitchSFP
                     wordNo++;
                 }
 
-                wData[wordNo] &= sw.Fault2Switch ? 1 : 0;
-                bit++;
-                if (bit == 32)
+                if (_dualBus)
                 {
-                    bit = 0;
-                    wordNo++;
+                    wData[wordNo] |= (sw.Fault2Switch ? 1 : 0) << bit;
+                    bit++;
+                    if (bit == 32)
+                    {
+                        bit = 0;
+                        wordNo++;
+                    }
                 }
 
             }
@@ -698,7 +701,7 @@ namespace FaultInsertionSwitchSFP
             for (int i = 0; i < _state.FaultBuses.Count; i++)
             {
                 FaultSettings fb = (FaultSettings)_state.FaultBuses[i];
-                wData[wordNo] &= fb.Fault1Switch ? 1 : 0;
+                wData[wordNo] |= (fb.Fault1Switch ? 1 : 0) << bit;
                 bit++;
                 if (bit == 32)
                 {
@@ -708,7 +711,7 @@ namespace FaultInsertionSwitchSFP
 
                 if (_faultConnectionsPerBus > 1)
                 {
-                    wData[wordNo] &= fb.Fault2Switch ? 1 : 0;
+                    wData[wordNo] |= (fb.Fault2Switch ? 1 : 0) << bit;
                     bit++;
                     if (bit == 32)
                     {
@@ -718,7 +721,7 @@ namespace FaultInsertionSwitchSFP
                 }
                 if (_faultConnectionsPerBus > 2)
                 {
-                    wData[wordNo] &= fb.Fault3Switch ? 1 : 0;
+                    wData[wordNo] |= (fb.Fault3Switch ? 1 : 0) << bit;
                     bit++;
                     if (bit == 32)
                     {
@@ -728,7 +731,7 @@ namespace FaultInsertionSwitchSFP
                 }
                 if (_faultConnectionsPerBus > 3)
                 {
-                    wData[wordNo] &= fb.Fault4Switch ? 1 : 0;
+                    wData[wordNo] |= (fb.Fault4Switch ? 1 : 0) << bit;
                     bit++;
                     if (bit == 32)
                     {
@@ -736,9 +739,14 @@ namespace FaultInsertionSwitchSFP
                         wordNo++;
                     }
                 }
+            }
+
+            for (int i = 0; i < _state.FaultBuses.Count; i++)
+            {
+                FaultSettings fb = (FaultSettings)_state.FaultBuses[i];
                 if (_faultConnectionsPerBus > 4)
                 {
-                    wData[wordNo] &= fb.Fault5Switch ? 1 : 0;
+                    wData[wordNo] |= (fb.Fault5Switch ? 1 : 0) << bit;
                     bit++;
                     if (bit == 32)
                     {
@@ -814,6 +822,7 @@ namespace FaultInsertionSwitchSFP
             // 2]" gives "X".
             _state.CardType = cmbCards.Text.Split(' ')[0];
             _state.Channels.Clear();
+            _state.FaultBuses.Clear();
             // The saved lists reference the same ChannelSettings and FaultSettings objects as
             // _currentSettings.
             for (int i = 0; i < _channelsCount; i++)

@@ -41,7 +41,7 @@ namespace FaultInsertionSwitchSFP.Tests
             Sfp.Show();
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             _answering.Dispose();
             Sfp.Dispose();
@@ -106,6 +106,16 @@ namespace FaultInsertionSwitchSFP.Tests
                         return;
                     }
             throw new ArgumentException(frame);
+        }
+
+        /// <summary>
+        /// Double-clicks a name label and types the name into the EditName dialog that opens.
+        /// </summary>
+        protected void Rename(string label, string name)
+        {
+            Fill = dialog => dialog.Controls.OfType<TextBox>().Single().Text = name;
+            Raise(Get<Label>(label), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+            Fill = null;
         }
 
         protected double Slider(string widget, string slider)

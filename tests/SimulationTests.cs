@@ -125,16 +125,13 @@ namespace FaultInsertionSwitchSFP.Tests
             try
             {
                 Open(SfpMode.Simulation, "90-196-012");
-                Fill = dialog => dialog.Controls.OfType<TextBox>().Single().Text = "Heater";
-                Answers.Enqueue("OK");
-                Raise(Get<Label>("txtUplus1"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                Rename("txtUplus1", "Heater");
                 Answers.Enqueue("Cancel");
-                Raise(Get<Label>("txtF6"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                Rename("txtF6", "Heater");
                 Assert.Equal("Heater", Text("txtUplus1"));
                 Assert.Equal("Heater", Channel(2).UUTName);
                 Assert.Equal("Fault6", Text("txtF6"));
 
-                Fill = null;
                 Answers.Enqueue("Yes");
                 Sfp.CloseCard();
                 Assert.StartsWith("Names were modified.", Messages.Last());
@@ -153,8 +150,7 @@ namespace FaultInsertionSwitchSFP.Tests
         {
             Open(SfpMode.Simulation, "90-196-012");
             Label label = Get<Label>("txtMplus1");
-            Fill = dialog => dialog.Controls.OfType<TextBox>().Single().Text = "Measurement input number 2";
-            Raise(label, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+            Rename("txtMplus1", "Measurement input number 2");
             Raise(label, "OnMouseEnter", EventArgs.Empty);
             Assert.Equal("ement input number 2", label.Text);
             Raise(label, "OnMouseLeave", EventArgs.Empty);

@@ -1098,9 +1098,10 @@ namespace FaultInsertionSwitchSFP
             System.Windows.Forms.Label txt = sender as System.Windows.Forms.Label;
 
             // The dialog edits the label's text directly; the new text is read back from txt.Text
-            // below.
+            // below, and is what txt_MouseLeave puts back.
             EditName editName = new EditName(txt);
             editName.ShowDialog(this);
+            _fullString = txt.Text;
 
             // The flag is set even if the dialog is cancelled, so closing the panel still asks
             // about saving.

@@ -1097,8 +1097,10 @@ namespace FaultInsertionSwitchSFP
         {
             System.Windows.Forms.Label txt = sender as System.Windows.Forms.Label;
 
-            // The dialog edits the label's text directly; the new text is read back from txt.Text
-            // below, and is what txt_MouseLeave puts back.
+            // The label may still show a scrolled window of its name, so the full text captured on
+            // mouse enter is put back first. The dialog edits the label's text directly; the new
+            // text is read back from txt.Text below, and is what txt_MouseLeave puts back.
+            txt.Text = _fullString;
             EditName editName = new EditName(txt);
             editName.ShowDialog(this);
             _fullString = txt.Text;

@@ -109,12 +109,15 @@ namespace FaultInsertionSwitchSFP.Tests
         }
 
         /// <summary>
-        /// Double-clicks a name label and types the name into the EditName dialog that opens.
+        /// Points at a name label, double-clicks it, types the name into the EditName dialog that
+        /// opens and leaves the label.
         /// </summary>
         protected void Rename(string label, string name)
         {
             Fill = dialog => dialog.Controls.OfType<TextBox>().Single().Text = name;
+            Raise(Get<Label>(label), "OnMouseEnter", EventArgs.Empty);
             Raise(Get<Label>(label), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+            Raise(Get<Label>(label), "OnMouseLeave", EventArgs.Empty);
             Fill = null;
         }
 

@@ -150,14 +150,16 @@ namespace FaultInsertionSwitchSFP.Tests
         {
             Open(SfpMode.Simulation, "90-196-012");
             Label label = Get<Label>("txtMplus1");
-            Raise(label, "OnMouseEnter", EventArgs.Empty);
             Rename("txtMplus1", "Measurement input number 2");
-            Raise(label, "OnMouseLeave", EventArgs.Empty);
             Assert.Equal("Measurement input number 2", label.Text);
             Raise(label, "OnMouseEnter", EventArgs.Empty);
             Assert.Equal("ement input number 2", label.Text);
             Raise(label, "OnMouseLeave", EventArgs.Empty);
             Assert.Equal("Measurement input number 2", label.Text);
+            Answers.Enqueue("Cancel");
+            Rename("txtMplus1", "Measurement");
+            Assert.Equal("Measurement input number 2", label.Text);
+            Assert.Equal("Measurement input number 2", Channel(2).MeasureName);
         }
 
         [Fact]

@@ -145,6 +145,7 @@ namespace FaultInsertionSwitchSFP
                         }
                         catch (System.Exception ex)
                         {
+                            Cursor = Cursors.Default;
                             MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                 }

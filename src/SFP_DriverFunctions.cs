@@ -37,7 +37,7 @@ namespace FaultInsertionSwitchSFP
             data["CardType"] = ((PiplxCardInfo)card.Info).TypeCode;
             // The caption is "<type> [Bus: n, Device: m]". Other handlers strip everything from "
             // [" to get the type back, so this format must stay in step with them.
-            data["CardCaption"] = string.Format("{0} [Bus: {1}, Device: {2}]", (string)data["CardType"],
+            data["CardCaption"] = string.Format("{0} [Bus: {1}, Device: {2}]", data["CardType"],
                                                 ((PiplxCardInfo)card.Info).Bus, ((PiplxCardInfo)card.Info).Device);
         }
 
@@ -46,10 +46,6 @@ namespace FaultInsertionSwitchSFP
             // Edited names are offered for saving as defaults before the panel is torn down.
             if (_namesModifed)
             {
-
-
-                StringFormat stringFormat = new System.Drawing.StringFormat();
-                stringFormat.Alignment = System.Drawing.StringAlignment.Center; // centers the text horizontally
                 DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Names were modified." +
                                                                                       "Do you want to " +
                                                                                       "save changes as default?",

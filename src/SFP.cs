@@ -43,7 +43,7 @@ namespace FaultInsertionSwitchSFP
         private bool _scroll;
         private string _fullString;
         private NamesXML _defaultNames = new NamesXML();
-        private bool _namesModifed;
+        private bool _namesModified;
         private int _faultConnectionsPerBus;
         private CardsNames _cardsNames;
         private int _channelsCount;

@@ -44,7 +44,7 @@ namespace FaultInsertionSwitchSFP
         private void sfp_CardClosed(object sender, EventArgs e)
         {
             // Edited names are offered for saving as defaults before the panel is torn down.
-            if (_namesModifed)
+            if (_namesModified)
             {
                 DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Names were modified." +
                                                                                       "Do you want to " +
@@ -63,7 +63,7 @@ namespace FaultInsertionSwitchSFP
 
                 // The flag is cleared whichever answer is given, so the prompt appears once per
                 // editing session.
-                _namesModifed = false;
+                _namesModified = false;
             }
 
             // Stopping the tooltip timer keeps it from invoking ShowToolTip after the panel is
@@ -1103,7 +1103,7 @@ namespace FaultInsertionSwitchSFP
 
             // The flag is set even if the dialog is cancelled, so closing the panel still asks
             // about saving.
-            _namesModifed = true;
+            _namesModified = true;
 
             // Each name goes both to _currentSettings (saved with the panel state) and to
             // _cardsNames (saved as defaults on close). The index follows the displayed window.

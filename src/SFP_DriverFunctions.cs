@@ -1212,9 +1212,9 @@ namespace FaultInsertionSwitchSFP
         {
 
             PerpetuumSoft.Instrumentation.Model.Slider sldr;
-            // Total bit count; the fault bits are the last faultConnections of them. Example, 16
-            // channels, dual, 4 per bus: 56 bits, so the fault bits are 49 to 56.
-            int channelCount = _channelsCount * (_dualBus ? 3 : 2) + (_faultConnectionsPerBus * (_dualBus ? 2 : 1));
+            // The fault bits are the last faultConnections of all bits. Example, 16 channels,
+            // dual, 4 per bus: 56 bits, so the fault bits are 49 to 56.
+            int bitCount = _channelsCount * (_dualBus ? 3 : 2) + (_faultConnectionsPerBus * (_dualBus ? 2 : 1));
             int faultConnections = _faultConnectionsPerBus * (_dualBus ? 2 : 1);
 
             //set button states in all channels to OFF
@@ -1284,7 +1284,7 @@ namespace FaultInsertionSwitchSFP
                     Cursor = Cursors.WaitCursor;
                     // Bits are opened from the highest fault bit down to the first one; an
                     // exception stops the loop part way.
-                    for (int i = channelCount; i > channelCount - faultConnections; i--)
+                    for (int i = bitCount; i > bitCount - faultConnections; i--)
                     {
                         _subunit.OperateBit(i, false);
                     }

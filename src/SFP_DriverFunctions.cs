@@ -909,26 +909,26 @@ namespace FaultInsertionSwitchSFP
             ChannelSettings channel = (ChannelSettings)_currentSettings.Channels[_firstSwitchIndex - 1];
             txtM.Text = channel.MeasureName;
             txtU.Text = channel.UUTName;
-            ((PerpetuumSoft.Instrumentation.Model.Slider)iWiMU.Instrument.GetByName("SliderMain")).Value = channel.MainSwitch ? 1 : 0;
-            ((PerpetuumSoft.Instrumentation.Model.Slider)iWiMU.Instrument.GetByName("SliderFI1")).Value = channel.Fault1Switch ? 1 : 0;
+            ((Slider)iWiMU.Instrument.GetByName("SliderMain")).Value = channel.MainSwitch ? 1 : 0;
+            ((Slider)iWiMU.Instrument.GetByName("SliderFI1")).Value = channel.Fault1Switch ? 1 : 0;
             if (_dualBus)
-                ((PerpetuumSoft.Instrumentation.Model.Slider)iWiMU.Instrument.GetByName("SliderFI2")).Value = channel.Fault2Switch ? 1 : 0;
+                ((Slider)iWiMU.Instrument.GetByName("SliderFI2")).Value = channel.Fault2Switch ? 1 : 0;
 
             channel = (ChannelSettings)_currentSettings.Channels[_firstSwitchIndex];
             txtMplus1.Text = channel.MeasureName;
             txtUplus1.Text = channel.UUTName;
-            ((PerpetuumSoft.Instrumentation.Model.Slider)iWiMUplus1.Instrument.GetByName("SliderMain")).Value = channel.MainSwitch ? 1 : 0;
-            ((PerpetuumSoft.Instrumentation.Model.Slider)iWiMUplus1.Instrument.GetByName("SliderFI1")).Value = channel.Fault1Switch ? 1 : 0;
+            ((Slider)iWiMUplus1.Instrument.GetByName("SliderMain")).Value = channel.MainSwitch ? 1 : 0;
+            ((Slider)iWiMUplus1.Instrument.GetByName("SliderFI1")).Value = channel.Fault1Switch ? 1 : 0;
             if (_dualBus)
-                ((PerpetuumSoft.Instrumentation.Model.Slider)iWiMUplus1.Instrument.GetByName("SliderFI2")).Value = channel.Fault2Switch ? 1 : 0;
+                ((Slider)iWiMUplus1.Instrument.GetByName("SliderFI2")).Value = channel.Fault2Switch ? 1 : 0;
 
             channel = (ChannelSettings)_currentSettings.Channels[_firstSwitchIndex + 1];
             txtMplus2.Text = channel.MeasureName;
             txtUplus2.Text = channel.UUTName;
-            ((PerpetuumSoft.Instrumentation.Model.Slider)iWiMUplus2.Instrument.GetByName("SliderMain")).Value = channel.MainSwitch ? 1 : 0;
-            ((PerpetuumSoft.Instrumentation.Model.Slider)iWiMUplus2.Instrument.GetByName("SliderFI1")).Value = channel.Fault1Switch ? 1 : 0;
+            ((Slider)iWiMUplus2.Instrument.GetByName("SliderMain")).Value = channel.MainSwitch ? 1 : 0;
+            ((Slider)iWiMUplus2.Instrument.GetByName("SliderFI1")).Value = channel.Fault1Switch ? 1 : 0;
             if (_dualBus)
-                ((PerpetuumSoft.Instrumentation.Model.Slider)iWiMUplus2.Instrument.GetByName("SliderFI2")).Value = channel.Fault2Switch ? 1 : 0;
+                ((Slider)iWiMUplus2.Instrument.GetByName("SliderFI2")).Value = channel.Fault2Switch ? 1 : 0;
 
             FaultSettings fb = (FaultSettings)_currentSettings.FaultBuses[0];
             // With a single connection per bus, F1 is always shown and stored as closed, which
@@ -938,15 +938,15 @@ namespace FaultInsertionSwitchSFP
                 fb.Fault1Switch = true;
             }
             txtF1.Text = fb.Fault1Name;
-            ((PerpetuumSoft.Instrumentation.Model.Slider)iWiBus1.Instrument.GetByName("SliderF1")).Value = fb.Fault1Switch ? 1 : 0;
+            ((Slider)iWiBus1.Instrument.GetByName("SliderF1")).Value = fb.Fault1Switch ? 1 : 0;
             txtF2.Text = fb.Fault2Name;
-            ((PerpetuumSoft.Instrumentation.Model.Slider)iWiBus1.Instrument.GetByName("SliderF2")).Value = fb.Fault2Switch ? 1 : 0;
+            ((Slider)iWiBus1.Instrument.GetByName("SliderF2")).Value = fb.Fault2Switch ? 1 : 0;
             txtF3.Text = fb.Fault3Name;
-            ((PerpetuumSoft.Instrumentation.Model.Slider)iWiBus1.Instrument.GetByName("SliderF3")).Value = fb.Fault3Switch ? 1 : 0;
+            ((Slider)iWiBus1.Instrument.GetByName("SliderF3")).Value = fb.Fault3Switch ? 1 : 0;
             txtF4.Text = fb.Fault4Name;
-            ((PerpetuumSoft.Instrumentation.Model.Slider)iWiBus1.Instrument.GetByName("SliderF4")).Value = fb.Fault4Switch ? 1 : 0;
+            ((Slider)iWiBus1.Instrument.GetByName("SliderF4")).Value = fb.Fault4Switch ? 1 : 0;
             txtMonitor1.Text = fb.Fault5Name;
-            ((PerpetuumSoft.Instrumentation.Model.Slider)iWiBus1.Instrument.GetByName("SliderF5")).Value = fb.Fault5Switch ? 1 : 0;
+            ((Slider)iWiBus1.Instrument.GetByName("SliderF5")).Value = fb.Fault5Switch ? 1 : 0;
 
             if (_dualBus)
             {
@@ -956,15 +956,15 @@ namespace FaultInsertionSwitchSFP
                     fb.Fault1Switch = true;
                 }
                 txtF5.Text = fb.Fault1Name;
-                ((PerpetuumSoft.Instrumentation.Model.Slider)iWiBus2.Instrument.GetByName("SliderF1")).Value = fb.Fault1Switch ? 1 : 0;
+                ((Slider)iWiBus2.Instrument.GetByName("SliderF1")).Value = fb.Fault1Switch ? 1 : 0;
                 txtF6.Text = fb.Fault2Name;
-                ((PerpetuumSoft.Instrumentation.Model.Slider)iWiBus2.Instrument.GetByName("SliderF2")).Value = fb.Fault2Switch ? 1 : 0;
+                ((Slider)iWiBus2.Instrument.GetByName("SliderF2")).Value = fb.Fault2Switch ? 1 : 0;
                 txtF7.Text = fb.Fault3Name;
-                ((PerpetuumSoft.Instrumentation.Model.Slider)iWiBus2.Instrument.GetByName("SliderF3")).Value = fb.Fault3Switch ? 1 : 0;
+                ((Slider)iWiBus2.Instrument.GetByName("SliderF3")).Value = fb.Fault3Switch ? 1 : 0;
                 txtF8.Text = fb.Fault4Name;
-                ((PerpetuumSoft.Instrumentation.Model.Slider)iWiBus2.Instrument.GetByName("SliderF4")).Value = fb.Fault4Switch ? 1 : 0;
+                ((Slider)iWiBus2.Instrument.GetByName("SliderF4")).Value = fb.Fault4Switch ? 1 : 0;
                 txtMonitor2.Text = fb.Fault5Name;
-                ((PerpetuumSoft.Instrumentation.Model.Slider)iWiBus2.Instrument.GetByName("SliderF5")).Value = fb.Fault5Switch ? 1 : 0;
+                ((Slider)iWiBus2.Instrument.GetByName("SliderF5")).Value = fb.Fault5Switch ? 1 : 0;
             }
 
             PictureSet psm = (PictureSet)iWiMU.Instrument.GetByName("PictureSet");
@@ -1211,66 +1211,66 @@ namespace FaultInsertionSwitchSFP
         private void buttonDisconnectFaults_Click(object sender, EventArgs e)
         {
 
-            PerpetuumSoft.Instrumentation.Model.Slider sldr;
+            Slider sldr;
             // The fault bits are the last faultConnections of all bits. Example, 16 channels,
             // dual, 4 per bus: 56 bits, so the fault bits are 49 to 56.
             int bitCount = _channelsCount * (_dualBus ? 3 : 2) + (_faultConnectionsPerBus * (_dualBus ? 2 : 1));
             int faultConnections = _faultConnectionsPerBus * (_dualBus ? 2 : 1);
 
             //set button states in all channels to OFF
-            sldr = (PerpetuumSoft.Instrumentation.Model.Slider)iWiBus1.Instrument.GetByName("SliderF1");
+            sldr = (Slider)iWiBus1.Instrument.GetByName("SliderF1");
             sldr.Value = 0;
             ((FaultSettings)_currentSettings.FaultBuses[0]).Fault1Switch = false;
             if (_dualBus)
             {
-                sldr = (PerpetuumSoft.Instrumentation.Model.Slider)iWiBus2.Instrument.GetByName("SliderF1");
+                sldr = (Slider)iWiBus2.Instrument.GetByName("SliderF1");
                 sldr.Value = 0;
                 ((FaultSettings)_currentSettings.FaultBuses[1]).Fault1Switch = false;
             }
             if (_faultConnectionsPerBus > 1)
             {
-                sldr = (PerpetuumSoft.Instrumentation.Model.Slider)iWiBus1.Instrument.GetByName("SliderF2");
+                sldr = (Slider)iWiBus1.Instrument.GetByName("SliderF2");
                 sldr.Value = 0;
                 ((FaultSettings)_currentSettings.FaultBuses[0]).Fault2Switch = false;
                 if (_dualBus)
                 {
-                    sldr = (PerpetuumSoft.Instrumentation.Model.Slider)iWiBus2.Instrument.GetByName("SliderF2");
+                    sldr = (Slider)iWiBus2.Instrument.GetByName("SliderF2");
                     sldr.Value = 0;
                     ((FaultSettings)_currentSettings.FaultBuses[1]).Fault2Switch = false;
                 }
             }
             if (_faultConnectionsPerBus > 2)
             {
-                sldr = (PerpetuumSoft.Instrumentation.Model.Slider)iWiBus1.Instrument.GetByName("SliderF3");
+                sldr = (Slider)iWiBus1.Instrument.GetByName("SliderF3");
                 sldr.Value = 0;
                 ((FaultSettings)_currentSettings.FaultBuses[0]).Fault3Switch = false;
                 if (_dualBus)
                 {
-                    sldr = (PerpetuumSoft.Instrumentation.Model.Slider)iWiBus2.Instrument.GetByName("SliderF3");
+                    sldr = (Slider)iWiBus2.Instrument.GetByName("SliderF3");
                     sldr.Value = 0;
                     ((FaultSettings)_currentSettings.FaultBuses[1]).Fault3Switch = false;
                 }
             }
             if (_faultConnectionsPerBus > 3)
             {
-                sldr = (PerpetuumSoft.Instrumentation.Model.Slider)iWiBus1.Instrument.GetByName("SliderF4");
+                sldr = (Slider)iWiBus1.Instrument.GetByName("SliderF4");
                 sldr.Value = 0;
                 ((FaultSettings)_currentSettings.FaultBuses[0]).Fault4Switch = false;
                 if (_dualBus)
                 {
-                    sldr = (PerpetuumSoft.Instrumentation.Model.Slider)iWiBus2.Instrument.GetByName("SliderF4");
+                    sldr = (Slider)iWiBus2.Instrument.GetByName("SliderF4");
                     sldr.Value = 0;
                     ((FaultSettings)_currentSettings.FaultBuses[1]).Fault4Switch = false;
                 }
             }
             if (_faultConnectionsPerBus > 4)
             {
-                sldr = (PerpetuumSoft.Instrumentation.Model.Slider)iWiBus1.Instrument.GetByName("SliderF5");
+                sldr = (Slider)iWiBus1.Instrument.GetByName("SliderF5");
                 sldr.Value = 0;
                 ((FaultSettings)_currentSettings.FaultBuses[0]).Fault5Switch = false;
                 if (_dualBus)
                 {
-                    sldr = (PerpetuumSoft.Instrumentation.Model.Slider)iWiBus2.Instrument.GetByName("SliderF5");
+                    sldr = (Slider)iWiBus2.Instrument.GetByName("SliderF5");
                     sldr.Value = 0;
                     ((FaultSettings)_currentSettings.FaultBuses[1]).Fault5Switch = false;
                 }
